@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// Sets the sprite's tint from the object's tag on every frame: tag black draws it solid black, tag
+/// colored shows it untinted. Any other tag leaves the current color as it is.
+/// </summary>
+public class changeColor : MonoBehaviour
+{
+   
+    public void Update()
+    {
+        if (gameObject.tag == "black")
+        {
+            var tempColor = gameObject.GetComponent<SpriteRenderer>().color;
+            tempColor = new Color(0.0f, 0.0f, 0.0f, 1f);
+            gameObject.GetComponent<SpriteRenderer>().color = tempColor;
+        }
+        else if (gameObject.tag == "colored")
+        {
+         
+            var tempColor = gameObject.GetComponent<SpriteRenderer>().color;
+            tempColor = new Color(1f, 1f, 1f, 1f);
+            gameObject.GetComponent<SpriteRenderer>().color = tempColor;
+
+        }
+    }
+
+ 
+}

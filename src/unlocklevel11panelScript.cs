@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Unlocks level 11: button 9 is demoted and button 10 becomes current, then the state is saved.
+/// </summary>
+public class unlocklevel11panelScript : MonoBehaviour
+{
+    public GameObject _buttons;
+    public GameObject toyHolder;
+    public GameObject restartScript;
+    public GameObject gameplay;
+    public GameObject toys;
+    public GameObject[] LevelButtons;
+    public Button _buttonEggClicker;
+    public GameObject destroythisGOholder;
+    public GameObject saveUnlocked;
+    public AdManager adManager;
+
+    public void playButtonOnUnlockPanel()
+    {
+        // The unlock below runs right after this call without waiting for the ad result.
+        adManager.ShowRewardedVideo();
+        SoundManagerScript.Playsound("click2");
+        toyHolder.transform.localScale = new Vector3(256, 256, 256);
+        _buttons.SetActive(true);
+        _buttonEggClicker.interactable = true;
+        restartScript.GetComponent<ButtonEggClicker>().restart();
+        gameplay.SetActive(false);
+        LevelButtons[9].tag = "unlocked";
+        LevelButtons[10].tag = "current";
+        toys.SetActive(true);
+        LevelButtons[10].SetActive(true);
+        LevelButtons[9].SetActive(false);
+        saveUnlocked.GetComponent<Save>().saveCurrent();
+        // Destroying the holder removes this panel, so the unlock cannot fire twice from it.
+        Destroy(destroythisGOholder);
+    }
+}
