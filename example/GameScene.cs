@@ -29,7 +29,7 @@ public static class GameScene
 
         GameObject sound = New("sound", null);
         sound.AddComponent<AudioSource>();
-        SpriteRenderer[] musicIcons = Enumerable.Range(1, 3).Select(i => New("musicIcon" + i, sound).AddComponent<SpriteRenderer>()).ToArray();
+        SpriteRenderer[] musicIcons = Enumerable.Range(1, 3).Select(i => Dim(New("musicIcon" + i, sound).AddComponent<SpriteRenderer>())).ToArray();
         Wire(sound.AddComponent<SoundManagerScript>(), (object)musicIcons);
 
         AdManager adManager = New("ads", null).AddComponent<AdManager>();
@@ -257,9 +257,9 @@ public static class GameScene
         return drawn;
     }
 
-    static SpriteRenderer Dim(SpriteRenderer star)
+    static SpriteRenderer Dim(SpriteRenderer drawn)
     {
-        star.color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-        return star;
+        drawn.color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+        return drawn;
     }
 }

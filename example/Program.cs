@@ -15,16 +15,24 @@ public static class Program
 
     public static void Main()
     {
-        PlayerPrefs.path = progressFile;
         Engine.output = Console.Out;
-        GameScene.Load();
-        Engine.Run(secondsPerLine);
+        Start(progressFile);
         string line;
         while ((line = Console.ReadLine()) != null)
         {
             Console.WriteLine("> " + line);
             Do(line);
         }
+    }
+
+    /// <summary>
+    /// Reads the progress kept in the file, builds the scene and runs its first seconds.
+    /// </summary>
+    public static void Start(string progress)
+    {
+        PlayerPrefs.path = progress;
+        GameScene.Load();
+        Engine.Run(secondsPerLine);
     }
 
     public static void Do(string line)
