@@ -11,14 +11,7 @@ namespace TMPro
         public string text
         {
             get { return shown; }
-            set
-            {
-                if (shown != value)
-                {
-                    Engine.Print("text " + gameObject.path + " = " + value);
-                }
-                shown = value;
-            }
+            set { Engine.Show(ref shown, value, "text " + gameObject.path + " = " + value); }
         }
     }
 }

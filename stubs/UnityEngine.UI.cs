@@ -9,14 +9,7 @@ namespace UnityEngine.UI
         public bool interactable
         {
             get { return canPress; }
-            set
-            {
-                if (canPress != value)
-                {
-                    Engine.Print("interactable " + gameObject.path + " = " + value);
-                }
-                canPress = value;
-            }
+            set { Engine.Show(ref canPress, value, "interactable " + gameObject.path + " = " + value); }
         }
 
         /// <summary>
@@ -36,27 +29,13 @@ namespace UnityEngine.UI
         public float fillAmount
         {
             get { return fill; }
-            set
-            {
-                if (fill != value)
-                {
-                    Engine.Print("fill " + gameObject.path + " = " + Engine.Number(value));
-                }
-                fill = value;
-            }
+            set { Engine.Show(ref fill, value, "fill " + gameObject.path + " = " + Engine.Number(value)); }
         }
 
         public Color color
         {
             get { return tint; }
-            set
-            {
-                if (tint != value)
-                {
-                    Engine.Print("color " + gameObject.path + " = " + value);
-                }
-                tint = value;
-            }
+            set { Engine.Show(ref tint, value, "color " + gameObject.path + " = " + value); }
         }
     }
 }

@@ -133,6 +133,18 @@ namespace UnityEngine
             routines.Clear();
         }
 
+        /// <summary>
+        /// Sets a field that shows on screen, printing the line when the value changes.
+        /// </summary>
+        internal static void Show<T>(ref T field, T value, string line)
+        {
+            if (!EqualityComparer<T>.Default.Equals(field, value))
+            {
+                Print(line);
+            }
+            field = value;
+        }
+
         internal static void Print(string line)
         {
             if (output != null && !building)
@@ -200,14 +212,7 @@ namespace UnityEngine
         public string tag
         {
             get { return objectTag; }
-            set
-            {
-                if (objectTag != value)
-                {
-                    Engine.Print("tag " + path + " = " + value);
-                }
-                objectTag = value;
-            }
+            set { Engine.Show(ref objectTag, value, "tag " + path + " = " + value); }
         }
 
         public bool activeSelf
@@ -222,11 +227,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            if (active != value)
-            {
-                Engine.Print((value ? "shown " : "hidden ") + path);
-            }
-            active = value;
+            Engine.Show(ref active, value, (value ? "shown " : "hidden ") + path);
         }
 
         public T GetComponent<T>()
@@ -350,27 +351,13 @@ namespace UnityEngine
         public Sprite sprite
         {
             get { return shown; }
-            set
-            {
-                if (shown != value)
-                {
-                    Engine.Print("sprite " + gameObject.path + " = " + value?.name);
-                }
-                shown = value;
-            }
+            set { Engine.Show(ref shown, value, "sprite " + gameObject.path + " = " + value?.name); }
         }
 
         public Color color
         {
             get { return tint; }
-            set
-            {
-                if (tint != value)
-                {
-                    Engine.Print("color " + gameObject.path + " = " + value);
-                }
-                tint = value;
-            }
+            set { Engine.Show(ref tint, value, "color " + gameObject.path + " = " + value); }
         }
     }
 
@@ -527,7 +514,6 @@ namespace UnityEngine
 
     public class Collider2D : Component
     {
-        public Vector2 size = new Vector2(1, 1);
     }
 
     public struct RaycastHit2D
@@ -538,15 +524,15 @@ namespace UnityEngine
     public static class Physics2D
     {
         /// <summary>
-        /// Finds the first active collider whose box, centred on its object, holds the origin.
+        /// Finds the first active collider whose unit box, centred on its object, holds the origin.
         /// </summary>
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
             Collider2D hit = Engine.objects.Where(o => o.activeInHierarchy)
                 .Select(o => o.GetComponent<Collider2D>())
                 .FirstOrDefault(c => c != null
-                    && System.Math.Abs(origin.x - c.transform.position.x) <= c.size.x / 2
-                    && System.Math.Abs(origin.y - c.transform.position.y) <= c.size.y / 2);
+                    && System.Math.Abs(origin.x - c.transform.position.x) <= 0.5f
+                    && System.Math.Abs(origin.y - c.transform.position.y) <= 0.5f);
             return new RaycastHit2D { collider = hit };
         }
     }
