@@ -17,7 +17,7 @@ namespace UnityEngine
     /// </summary>
     public static class Engine
     {
-        public const float frameTime = 1f / 16;
+        const float frameTime = 1f / 16;
         public static TextWriter output;
         public static readonly List<GameObject> objects = new List<GameObject>();
         internal static bool building;
