@@ -1,6 +1,7 @@
 // The one scene that the scripts of src/ were written for, built in code in place of the engine's
 // scene file: every object they use, with the fields set as the Inspector would. Art is blank:
 // sprites are placeholders that carry only a name.
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using TMPro;
@@ -13,6 +14,11 @@ public static class GameScene
     public const string name = "Game";
 
     /// <summary>
+    /// What each lock and the consent panel lie over: while one is shown, it takes the presses meant for what it covers.
+    /// </summary>
+    public static readonly Dictionary<GameObject, GameObject> covers = new Dictionary<GameObject, GameObject>();
+
+    /// <summary>
     /// Hands the builder to the scene manager, so that a reload builds the same scene, and loads it.
     /// </summary>
     public static void Load()
@@ -23,6 +29,7 @@ public static class GameScene
 
     static void Build()
     {
+        covers.Clear();
         GameObject art = New("art", null, false);
         New("Main Camera", null).AddComponent<Camera>();
         string[] colours = { "blue", "green", "orange", "pink", "violet", "yellow" };
@@ -39,6 +46,7 @@ public static class GameScene
         Wire(consent.AddComponent<agree>(), consent);
 
         GameObject main = New("main", null);
+        covers[consent] = main;
         GameObject map = New("map", null, false);
         GameObject toys = New("toys", null, false);
         GameObject gameplay = New("gameplay", null, false);
@@ -98,6 +106,7 @@ public static class GameScene
             GameObject button = New("level" + level, map);
             locks[level - 1] = New("lock", button);
             locks[level - 1].AddComponent<padlockSound>();
+            covers[locks[level - 1]] = button;
             Wire(button.AddComponent<T>(), map, toys, levels, pages, pictures[level - 2], locks[level - 1], save);
         }
         Wire(New("level1", map).AddComponent<Level1Button>(), map, toys, levels, pages, save);

@@ -57,7 +57,7 @@ public static class Program
 
     /// <summary>
     /// Presses a public handler with no parameters on the first shown object that holds the script,
-    /// unless that object is hidden or its Button is not interactable.
+    /// unless that object is hidden, a shown lock or panel lies over it, or its Button is not interactable.
     /// </summary>
     static void Press(string command)
     {
@@ -75,6 +75,10 @@ public static class Program
         {
             Say("refused: " + script.name + " is hidden");
         }
+        else if (Cover(script.transform) is GameObject cover)
+        {
+            Say("refused: " + script.name + " is under " + cover.name);
+        }
         else if (script.GetComponent<Button>() != null && !script.GetComponent<Button>().interactable)
         {
             Say("refused: " + script.name + " is not interactable");
@@ -83,6 +87,26 @@ public static class Program
         {
             handler.Invoke(script, BindingFlags.DoNotWrapExceptions, null, null, null);
         }
+    }
+
+    /// <summary>
+    /// The shown cover that lies over the object, unless the object is part of that cover.
+    /// </summary>
+    static GameObject Cover(Transform pressed)
+    {
+        return GameScene.covers.Keys.FirstOrDefault(c => c.activeInHierarchy && Under(pressed, GameScene.covers[c]) && !Under(pressed, c));
+    }
+
+    static bool Under(Transform pressed, GameObject above)
+    {
+        for (Transform t = pressed; t != null; t = t.parent)
+        {
+            if (t.gameObject == above)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     static void Say(string line)

@@ -83,6 +83,10 @@ public class MapTests : SceneTest
             "Level4Selector._lvl4Button", "Level5Selector._lvl6Button", "Level6Selector._lvl7Button", "Level7Selector._lvl8Button",
             "Level8Selector._lvl9Button", "Level10Button._lvl10Button", "Level11Button._lvl11Button", "Level12Button._lvl12Button",
         };
+        for (int level = 1; level <= 11; level++)
+        {
+            Colour(level, 12);
+        }
         Do("MapButtonMain._mapButton");
         for (int level = 1; level <= 12; level++)
         {
@@ -114,5 +118,36 @@ public class MapTests : SceneTest
         Do("MapButtonMain._mapButton");
 
         Assert.All(Enumerable.Range(2, 11), level => Assert.Equal(level == 7, Find("map/level" + level + "/lock").activeSelf));
+    }
+
+    [Fact]
+    public void AShownLockOrConsentPanelTakesThePressesOfWhatLiesUnderIt()
+    {
+        Colour(1, 11);
+        Do("MapButtonMain._mapButton");
+        Printed();
+
+        Do("Level2Button._lvl2Button", "padlockSound.__padlockSound");
+
+        Assert.Equal(new[] { "refused: level2 is under lock", "sound padlocked" }, Printed());
+        Assert.Equal("locked", Find("toys/Levels/lvl2").tag);
+        Assert.True(Find("map").activeSelf);
+
+        Picture(1, 12).tag = "colored";
+        Do("Save.saveLevel1");
+        Restart();
+        Do("MapButtonMain._mapButton", "Level2Button._lvl2Button");
+        Assert.Equal("current", Find("toys/Levels/lvl2").tag);
+        Assert.True(Find("toys/Levels/lvl2").activeSelf);
+
+        PlayerPrefs.DeleteAll();
+        Restart();
+        Printed();
+        Do("PlayButtonMain._playButton");
+        Assert.Contains("refused: playButton is under consent", Printed());
+        Assert.False(Find("gameplay").activeSelf);
+
+        Do("agree.closePanel", "PlayButtonMain._playButton");
+        Assert.True(Find("gameplay").activeSelf);
     }
 }

@@ -8,7 +8,7 @@ public class ProgressTests : SceneTest
     [Fact]
     public void ConsentPanelStaysClosedOnTheNextStartOnlyOnceClosed()
     {
-        Do("agree.closePanel");
+        // Closed by the first press of every test.
         Assert.False(Find("consent").activeSelf);
         Assert.True(PlayerPrefs.HasKey("close"));
 
@@ -120,7 +120,6 @@ public class ProgressTests : SceneTest
     [Fact]
     public void DeleteClearsTheProgressAndLoadsTheSceneAgain()
     {
-        Do("agree.closePanel");
         Colour(1, 5);
         Find("toys/Levels/lvl1").tag = "unlocked";
         Find("toys/Levels/lvl2").tag = "current";

@@ -21,6 +21,8 @@ public abstract class SceneTest : IDisposable
         AudioListener.volume = 1;
         Engine.output = printed;
         Program.Start(progress);
+        // The consent panel lies over the main menu until it is closed, as a player does first.
+        Do("agree.closePanel");
     }
 
     public void Dispose()

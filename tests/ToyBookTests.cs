@@ -26,6 +26,7 @@ public class ToyBookTests : SceneTest
     [Fact]
     public void ABlackPictureOpensNoZoomAndAnOpenZoomClosesOnTheNextTap()
     {
+        Colour(1, 12);
         Picture(2, 6).tag = "colored";
         Do("MapButtonMain._mapButton", "Level2Button._lvl2Button");
 
