@@ -21,8 +21,7 @@ public class unlocklevel2panelScript : MonoBehaviour
         adManager.ShowRewardedVideo();
         SoundManagerScript.Playsound("click2");
         toyHolder.transform.localScale = new Vector3(256, 256,256);
-        // Here _buttons is hidden, unlike the other unlock panels, which show it.
-        _buttons.SetActive(false);
+        _buttons.SetActive(true);
         _buttonEggClicker.interactable = true;
         restartScript.GetComponent<ButtonEggClicker>().restart();
         gameplay.SetActive(false);

@@ -46,6 +46,7 @@ public class ProgressTests : SceneTest
         Assert.Equal("current", Find("toys/Levels/lvl2").tag);
         Assert.True(Find("toys/Levels/lvl2").activeSelf);
         Assert.True(Find("toys").activeSelf);
+        Assert.True(Find("gameplay/buttons").activeSelf);
         Assert.Equal("current", PlayerPrefs.GetString("lvl2"));
     }
 
