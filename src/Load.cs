@@ -8,19 +8,19 @@ using UnityEngine.UI;
 public class Load : MonoBehaviour
 {
     /// <summary>
-    /// Fields are grouped twelve to a level; each group's first field name is the PlayerPrefs key
-    /// Start checks before restoring that level.
+    /// Fields are grouped twelve to a level, each named as the PlayerPrefs key it reads; Start
+    /// checks a group's first key before restoring that level.
     /// </summary>
     public GameObject one;
     public GameObject two;
     public GameObject three;
     public GameObject four;
     public GameObject five;
-    public GameObject Tile6;
+    public GameObject six;
     public GameObject seven;
     public GameObject eight;
     public GameObject nine;
-    public GameObject Tile10;
+    public GameObject ten;
     public GameObject eleven;
     public GameObject twelve;
 
@@ -98,11 +98,7 @@ public class Load : MonoBehaviour
     public GameObject seventynine;
     public GameObject eighty;
     public GameObject eightyone;
-    /// <summary>
-    /// Three fields here break the naming pattern (Tile6, Tile10, Tile82), so their keys are
-    /// spelled out separately in the level methods.
-    /// </summary>
-    public GameObject Tile82;
+    public GameObject eightytwo;
     public GameObject eightythree;
     public GameObject eightyfour;
 
@@ -145,35 +141,31 @@ public class Load : MonoBehaviour
     public GameObject onehundred19;
     public GameObject onehundred20;
 
-    /// <summary>
-    /// Levels eleven and twelve use Tile fields but read keys of the form "one21" to "one44", not
-    /// the field names.
-    /// </summary>
-    public GameObject Tile121;
-    public GameObject Tile122;
-    public GameObject Tile123;
-    public GameObject Tile124;
-    public GameObject Tile125;
-    public GameObject Tile126;
-    public GameObject Tile127;
-    public GameObject Tile128;
-    public GameObject Tile129;
-    public GameObject Tile130;
-    public GameObject Tile131;
-    public GameObject Tile132;
+    public GameObject one21;
+    public GameObject one22;
+    public GameObject one23;
+    public GameObject one24;
+    public GameObject one25;
+    public GameObject one26;
+    public GameObject one27;
+    public GameObject one28;
+    public GameObject one29;
+    public GameObject one30;
+    public GameObject one31;
+    public GameObject one32;
 
-    public GameObject Tile133;
-    public GameObject Tile134;
-    public GameObject Tile135;
-    public GameObject Tile136;
-    public GameObject Tile137;
-    public GameObject Tile138;
-    public GameObject Tile139;
-    public GameObject Tile140;
-    public GameObject Tile141;
-    public GameObject Tile142;
-    public GameObject Tile143;
-    public GameObject Tile144;
+    public GameObject one33;
+    public GameObject one34;
+    public GameObject one35;
+    public GameObject one36;
+    public GameObject one37;
+    public GameObject one38;
+    public GameObject one39;
+    public GameObject one40;
+    public GameObject one41;
+    public GameObject one42;
+    public GameObject one43;
+    public GameObject one44;
 
     /// <summary>
     /// Public so MapButtonMain can call it again each time the map opens, which re-reads every
@@ -256,14 +248,11 @@ public class Load : MonoBehaviour
         three.tag = PlayerPrefs.GetString("three");
         four.tag = PlayerPrefs.GetString("four");
         five.tag = PlayerPrefs.GetString("five");
-        // The field is named Tile6 but the key is "six"; both must be renamed together to keep old
-        // saves readable.
-        Tile6.tag = PlayerPrefs.GetString("six");
+        six.tag = PlayerPrefs.GetString("six");
         seven.tag = PlayerPrefs.GetString("seven");
         eight.tag = PlayerPrefs.GetString("eight");
         nine.tag = PlayerPrefs.GetString("nine");
-        // Field Tile10 reads the key "ten".
-        Tile10.tag = PlayerPrefs.GetString("ten");
+        ten.tag = PlayerPrefs.GetString("ten");
         eleven.tag = PlayerPrefs.GetString("eleven");
         twelve.tag = PlayerPrefs.GetString("twelve");
     }
@@ -365,8 +354,7 @@ public class Load : MonoBehaviour
         seventynine.tag = PlayerPrefs.GetString("seventynine");
         eighty.tag = PlayerPrefs.GetString("eighty");
         eightyone.tag = PlayerPrefs.GetString("eightyone");
-        // Field Tile82 reads the key "eightytwo".
-        Tile82.tag = PlayerPrefs.GetString("eightytwo");
+        eightytwo.tag = PlayerPrefs.GetString("eightytwo");
         eightythree.tag = PlayerPrefs.GetString("eightythree");
         eightyfour.tag = PlayerPrefs.GetString("eightyfour");
 
@@ -428,72 +416,70 @@ public class Load : MonoBehaviour
 
     private void level11()
     {
-        // Field numbers and key numbers match, for example Tile121 reads "one21", and each 12-key
-        // block lines up with one level.
-        Tile121.tag = PlayerPrefs.GetString("one21");
-        Tile122.tag = PlayerPrefs.GetString("one22");
-        Tile123.tag = PlayerPrefs.GetString("one23");
-        Tile124.tag = PlayerPrefs.GetString("one24");
-        Tile125.tag = PlayerPrefs.GetString("one25");
-        Tile126.tag = PlayerPrefs.GetString("one26");
-        Tile127.tag = PlayerPrefs.GetString("one27");
-        Tile128.tag = PlayerPrefs.GetString("one28");
-        Tile129.tag = PlayerPrefs.GetString("one29");
-        Tile130.tag = PlayerPrefs.GetString("one30");
-        Tile131.tag = PlayerPrefs.GetString("one31");
-        Tile132.tag = PlayerPrefs.GetString("one32");
+        one21.tag = PlayerPrefs.GetString("one21");
+        one22.tag = PlayerPrefs.GetString("one22");
+        one23.tag = PlayerPrefs.GetString("one23");
+        one24.tag = PlayerPrefs.GetString("one24");
+        one25.tag = PlayerPrefs.GetString("one25");
+        one26.tag = PlayerPrefs.GetString("one26");
+        one27.tag = PlayerPrefs.GetString("one27");
+        one28.tag = PlayerPrefs.GetString("one28");
+        one29.tag = PlayerPrefs.GetString("one29");
+        one30.tag = PlayerPrefs.GetString("one30");
+        one31.tag = PlayerPrefs.GetString("one31");
+        one32.tag = PlayerPrefs.GetString("one32");
     }
 
     private void level12()
     {
-        Tile133.tag = PlayerPrefs.GetString("one33");
-        Tile134.tag = PlayerPrefs.GetString("one34");
-        Tile135.tag = PlayerPrefs.GetString("one35");
-        Tile136.tag = PlayerPrefs.GetString("one36");
-        Tile137.tag = PlayerPrefs.GetString("one37");
-        Tile138.tag = PlayerPrefs.GetString("one38");
-        Tile139.tag = PlayerPrefs.GetString("one39");
-        Tile140.tag = PlayerPrefs.GetString("one40");
-        Tile141.tag = PlayerPrefs.GetString("one41");
-        Tile142.tag = PlayerPrefs.GetString("one42");
-        Tile143.tag = PlayerPrefs.GetString("one43");
-        Tile144.tag = PlayerPrefs.GetString("one44");
+        one33.tag = PlayerPrefs.GetString("one33");
+        one34.tag = PlayerPrefs.GetString("one34");
+        one35.tag = PlayerPrefs.GetString("one35");
+        one36.tag = PlayerPrefs.GetString("one36");
+        one37.tag = PlayerPrefs.GetString("one37");
+        one38.tag = PlayerPrefs.GetString("one38");
+        one39.tag = PlayerPrefs.GetString("one39");
+        one40.tag = PlayerPrefs.GetString("one40");
+        one41.tag = PlayerPrefs.GetString("one41");
+        one42.tag = PlayerPrefs.GetString("one42");
+        one43.tag = PlayerPrefs.GetString("one43");
+        one44.tag = PlayerPrefs.GetString("one44");
 
     }
     /// <summary>
     /// Slot N corresponds to level N; each tag is expected to be "current", "unlocked" or a locked
     /// value as saved by Save.
     /// </summary>
-    public GameObject LevelSlot1;
-    public GameObject LevelSlot2;
-    public GameObject LevelSlot3;
-    public GameObject LevelSlot4;
-    public GameObject LevelSlot5;
-    public GameObject LevelSlot6;
-    public GameObject LevelSlot7;
-    public GameObject LevelSlot8;
-    public GameObject LevelSlot9;
-    public GameObject LevelSlot10;
-    public GameObject LevelSlot11;
-    public GameObject LevelSlot12;
+    public GameObject lvl1;
+    public GameObject lvl2;
+    public GameObject lvl3;
+    public GameObject lvl4;
+    public GameObject lvl5;
+    public GameObject lvl6;
+    public GameObject lvl7;
+    public GameObject lvl8;
+    public GameObject lvl9;
+    public GameObject lvl10;
+    public GameObject lvl11;
+    public GameObject lvl12;
 
     /// <summary>
     /// Runs only when "lvl1" exists and assumes "lvl2" through "lvl12" were written alongside it.
     /// </summary>
     void loadcurrentlevel()
     {
-        LevelSlot1.tag = PlayerPrefs.GetString("lvl1");
-        LevelSlot2.tag = PlayerPrefs.GetString("lvl2");
-        LevelSlot3.tag = PlayerPrefs.GetString("lvl3");
-        LevelSlot4.tag = PlayerPrefs.GetString("lvl4");
-        LevelSlot5.tag = PlayerPrefs.GetString("lvl5");
-        LevelSlot6.tag = PlayerPrefs.GetString("lvl6");
-        LevelSlot7.tag = PlayerPrefs.GetString("lvl7");
-        LevelSlot8.tag = PlayerPrefs.GetString("lvl8");
-        LevelSlot9.tag = PlayerPrefs.GetString("lvl9");
-        LevelSlot10.tag = PlayerPrefs.GetString("lvl10");
-        LevelSlot11.tag = PlayerPrefs.GetString("lvl11");
-        LevelSlot12.tag = PlayerPrefs.GetString("lvl12");
+        lvl1.tag = PlayerPrefs.GetString("lvl1");
+        lvl2.tag = PlayerPrefs.GetString("lvl2");
+        lvl3.tag = PlayerPrefs.GetString("lvl3");
+        lvl4.tag = PlayerPrefs.GetString("lvl4");
+        lvl5.tag = PlayerPrefs.GetString("lvl5");
+        lvl6.tag = PlayerPrefs.GetString("lvl6");
+        lvl7.tag = PlayerPrefs.GetString("lvl7");
+        lvl8.tag = PlayerPrefs.GetString("lvl8");
+        lvl9.tag = PlayerPrefs.GetString("lvl9");
+        lvl10.tag = PlayerPrefs.GetString("lvl10");
+        lvl11.tag = PlayerPrefs.GetString("lvl11");
+        lvl12.tag = PlayerPrefs.GetString("lvl12");
     }
 
 
