@@ -190,7 +190,7 @@ public static class GameScene
         Unlock<UnlockLevel3>(3);
         Unlock<UnlockLevel4>(4);
         Unlock<UnlockLevel5>(5);
-        Unlock<Unlocklevel6>(6);
+        Unlock<UnlockLevel6>(6);
         Unlock<UnlockLevel7>(7);
         Unlock<UnlockLevel8>(8);
         Unlock<UnlockLevel9>(9);

@@ -224,7 +224,7 @@ public class ButtonEggClicker : MonoBehaviour
         }
         else if (currentLevel[5].tag == "locked" && currentLevel[4].activeSelf == true)
         {
-            this.GetComponent<Unlocklevel6>().unlockLevel6();
+            this.GetComponent<UnlockLevel6>().unlockLevel6();
         }
         else if (currentLevel[6].tag == "locked" && currentLevel[5].activeSelf == true)
         {

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// Unlocks level 6 on the map once every toy in lvl5Toys carries the "colored" tag; all references
 /// are assigned in the Inspector.
 /// </summary>
-public class Unlocklevel6 : MonoBehaviour
+public class UnlockLevel6 : MonoBehaviour
 {
     private int lvl2;
     public GameObject[] lvl5Toys; //list to iterate
