@@ -10,7 +10,7 @@ public class RayAnim : MonoBehaviour
     void Update()
     {
         // The rotation is per frame, not per second, so the spin speed follows the frame rate.
-        transform.gameObject.transform.Rotate(x, y, z);
+        transform.Rotate(x, y, z);
     }
 
     public float x, y, z;

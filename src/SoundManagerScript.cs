@@ -87,16 +87,16 @@ public class SoundManagerScript : MonoBehaviour
         {
             AudioListener.pause = false;
             // musicIcon must hold at least three entries, or indexes 0 to 2 throw.
-            musicIcon[0].GetComponent<SpriteRenderer>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-            musicIcon[1].GetComponent<SpriteRenderer>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
-            musicIcon[2].GetComponent<SpriteRenderer>().color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+            musicIcon[0].color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+            musicIcon[1].color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
+            musicIcon[2].color = new Color(0.5f, 0.5f, 0.5f, 0.5f);
         }
         else
         {
             AudioListener.pause = true;
-            musicIcon[0].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
-            musicIcon[1].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
-            musicIcon[2].GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
+            musicIcon[0].color = new Color(1f, 1f, 1f, 1f);
+            musicIcon[1].color = new Color(1f, 1f, 1f, 1f);
+            musicIcon[2].color = new Color(1f, 1f, 1f, 1f);
         }
     }
 }

@@ -11,16 +11,12 @@ public class changeColor : MonoBehaviour
     {
         if (gameObject.tag == "black")
         {
-            var tempColor = gameObject.GetComponent<SpriteRenderer>().color;
-            tempColor = new Color(0.0f, 0.0f, 0.0f, 1f);
-            gameObject.GetComponent<SpriteRenderer>().color = tempColor;
+            gameObject.GetComponent<SpriteRenderer>().color = new Color(0.0f, 0.0f, 0.0f, 1f);
         }
         else if (gameObject.tag == "colored")
         {
          
-            var tempColor = gameObject.GetComponent<SpriteRenderer>().color;
-            tempColor = new Color(1f, 1f, 1f, 1f);
-            gameObject.GetComponent<SpriteRenderer>().color = tempColor;
+            gameObject.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
 
         }
     }

@@ -26,6 +26,6 @@ public class playRandomAnimation : MonoBehaviour
         
         // Random.Range with int bounds excludes the upper bound, so every clip index is valid; an
         // empty array throws.
-        anim.Play(animClip[Random.Range(0, Mathf.RoundToInt(animClip.Length))].name);
+        anim.Play(animClip[Random.Range(0, animClip.Length)].name);
     }
 }

@@ -22,7 +22,7 @@ public class zoomLevel1 : MonoBehaviour
                 // index, so the toy named 3 uses Toysprites[2]. A name that is not a number throws
                 // in int.Parse.
                 int i = (int.Parse(hit.collider.name) - 1);
-                zoomHolder.gameObject.GetComponent<SpriteRenderer>().sprite = Toysprites[i].sprite;
+                zoomHolder.GetComponent<SpriteRenderer>().sprite = Toysprites[i].sprite;
                 zoomHolder.SetActive(true);
                 _panel.SetActive(true);
             }

@@ -33,7 +33,7 @@ public class zoomLevel3 : MonoBehaviour
                             // Toysprites[2]. Every "colored" collider needs a name from 1 to
                             // Toysprites.Length.
                             int name = int.Parse(hitInfo.collider.name) - 1;
-                            zoomHolder.gameObject.GetComponent<SpriteRenderer>().sprite = Toysprites[name].sprite;
+                            zoomHolder.GetComponent<SpriteRenderer>().sprite = Toysprites[name].sprite;
                             zoomHolder.SetActive(true);
                             _panel.SetActive(true);
                         }

@@ -204,11 +204,6 @@ namespace UnityEngine
 
         public Transform transform { get; }
 
-        public GameObject gameObject
-        {
-            get { return this; }
-        }
-
         public string tag
         {
             get { return objectTag; }
@@ -423,14 +418,6 @@ namespace UnityEngine
         public static int Range(int min, int max)
         {
             return generator.Next(min, max);
-        }
-    }
-
-    public static class Mathf
-    {
-        public static int RoundToInt(float f)
-        {
-            return (int)System.Math.Round(f);
         }
     }
 
