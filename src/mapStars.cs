@@ -44,9 +44,7 @@ public class mapStars : MonoBehaviour
                 total++;
             }
         }
-        // Integer division makes 9 / 3 equal 3, so this is the same threshold as the other levels:
-        // 4 colored toys light the first star.
-        if (total > 9 / 3)
+        if (total > 3)
         {
             stars1[0].color = new Color(1, 1, 1, 1);
         }
