@@ -21,7 +21,7 @@ public class zoomLevel1 : MonoBehaviour
                 // Toy object names must be integers starting at 1. Names are mapped to a 0-based
                 // index, so the toy named 3 uses Toysprites[2]. A name that is not a number throws
                 // in int.Parse.
-                int i = (int.Parse(hit.collider.name) - 1);
+                int i = int.Parse(hit.collider.name) - 1;
                 zoomHolder.GetComponent<SpriteRenderer>().sprite = Toysprites[i].sprite;
                 zoomHolder.SetActive(true);
                 _panel.SetActive(true);

@@ -32,8 +32,8 @@ public class zoomLevel3 : MonoBehaviour
                             // Collider names are one-based numbers, so a toy named "3" shows
                             // Toysprites[2]. Every "colored" collider needs a name from 1 to
                             // Toysprites.Length.
-                            int name = int.Parse(hitInfo.collider.name) - 1;
-                            zoomHolder.GetComponent<SpriteRenderer>().sprite = Toysprites[name].sprite;
+                            int i = int.Parse(hitInfo.collider.name) - 1;
+                            zoomHolder.GetComponent<SpriteRenderer>().sprite = Toysprites[i].sprite;
                             zoomHolder.SetActive(true);
                             _panel.SetActive(true);
                         }
